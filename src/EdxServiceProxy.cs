@@ -41,7 +41,7 @@ namespace Browser.Infrastructure
                         SendTimeout = TimeSpan.FromMinutes(30),
                         ReceiveTimeout = TimeSpan.MaxValue,
                         CloseTimeout = TimeSpan.FromMinutes(30),
-                        MaxBufferSize = 20000000,
+                        MaxBufferSize = Int32.MaxValue,
                         MaxBufferPoolSize = 20000000,
                         ReaderQuotas = new XmlDictionaryReaderQuotas()
                                {
