@@ -16,8 +16,7 @@ namespace Browser.Infrastructure
         {
             // Only the exact type is matched; subclasses of EndpointNotFoundException are
             // rethrown.
-            Type exceptionType = ex.GetType();
-            if (exceptionType == typeof(EndpointNotFoundException))
+            if (ex.GetType() == typeof(EndpointNotFoundException))
             {
                 // A missing endpoint means nothing is listening on the pipe, so the user is told
                 // to open the host first.

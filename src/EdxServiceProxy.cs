@@ -58,8 +58,7 @@ namespace Browser.Infrastructure
                     foreach (System.ServiceModel.Description.OperationDescription op in _channelFactory.Endpoint.Contract.Operations)
                     {
                         System.ServiceModel.Description.DataContractSerializerOperationBehavior dataContractBehavior =
-                            op.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>() as
-                            System.ServiceModel.Description.DataContractSerializerOperationBehavior;
+                            op.Behaviors.Find<System.ServiceModel.Description.DataContractSerializerOperationBehavior>();
                         if (dataContractBehavior != null)
                         {
                             dataContractBehavior.MaxItemsInObjectGraph = Int32.MaxValue;
@@ -80,7 +79,7 @@ namespace Browser.Infrastructure
             try
             {
                 T svc = ChannelFactory.CreateChannel();
-                ((IContextChannel)(object)svc).OperationTimeout = TimeSpan.MaxValue;
+                ((IContextChannel)svc).OperationTimeout = TimeSpan.MaxValue;
                 return svc;
             }
             catch (Exception ex)
