@@ -7,7 +7,7 @@ namespace Browser.Infrastructure
     public class HelpIds
     {
 
-        #region Cnostants
+        #region Constants
 
         public static int Default = 1000;
         public static int BrowserSearch = 1000;

@@ -5,7 +5,7 @@ using Models.Classification;
 
 namespace Browser.Infrastructure {
     /// <summary>
-    /// The Magellan respresentation of the Browser Search Service.
+    /// The Magellan representation of the Browser Search Service.
     /// </summary>
     public interface IMagellanSearchService {
 
